@@ -8,7 +8,7 @@ using UnityEngine;
 /// a point at the tile centre, and the minus sign makes rows count downward. For example, column
 /// 12, row 12 gives (200, -200).
 /// </summary>
-public class LevelDesign : MonoBehaviour
+public partial class LevelDesign : MonoBehaviour
 {
 
   /// <summary>

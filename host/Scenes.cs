@@ -1,0 +1,144 @@
+// The host's scene table: each scene the game loads is built here, with the project's scripts on
+// the objects they look up and the inspector fields and On Click entries that the scene sets.
+// Objects a script finds and that no scene names are made blank by the engine stand-in.
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace Host
+{
+    public static partial class Scenes
+    {
+        private static readonly Dictionary<string, Action> table = new Dictionary<string, Action>
+        {
+            ["Opening"] = Opening,
+            ["Name_Entry"] = NameEntry,
+            ["MainMenu"] = MainMenu,
+        };
+
+        public static void Build(string scene)
+        {
+            if (table.TryGetValue(scene, out Action build)) build();
+        }
+
+        // ---- helpers ---------------------------------------------------------------------------
+
+        internal static GameObject Obj(string path) { return GameObject.Find(path); }
+
+        internal static T Add<T>(string path) where T : Component { return Obj(path).AddComponent<T>(); }
+
+        internal static GameObject Hidden(string path)
+        {
+            GameObject go = Obj(path);
+            go.SetActive(false);
+            return go;
+        }
+
+        internal static Sprite Art(string folder, int index) { return Resources.LoadAll<Sprite>(folder)[index]; }
+
+        /// <summary>A button whose On Click entry calls method on target.</summary>
+        internal static Button Click(string path, Component target, string method)
+        {
+            Button button = Obj(path).GetComponent<Button>();
+            button.onClick.AddPersistentListener(target, method);
+            return button;
+        }
+
+        /// <summary>A SelectorButton showing sprite, whose On Click entry calls method.</summary>
+        internal static Button Selector(string path, string method, Sprite sprite)
+        {
+            GameObject go = Obj(path);
+            go.GetComponent<Image>().sprite = sprite;
+            return Click(path, go.AddComponent<SelectorButton>(), method);
+        }
+
+        // ---- Opening: the logo splash and the persistent GameMaster ------------------------------
+
+        private static void Opening()
+        {
+            GameObject master = Obj("/GameMaster");
+            master.AddComponent<DebugFlagManager>();
+            master.AddComponent<SaveManager>();
+            master.AddComponent<LanguageList>();
+            master.AddComponent<SceneController>();
+            master.AddComponent<LevelDesign>();
+            master.AddComponent<AudioManager>();
+            master.AddComponent<AdManager>();
+            master.AddComponent<FireBaseAnalyticsManager>();
+            master.AddComponent<RankingManagerOnline>();
+            master.AddComponent<PlatformButtonManager>();
+            master.AddComponent<SignIn>();
+            Hidden("/GameMaster/CanvasQuit");
+            foreach (string sdk in new[] { "/AdfurikunUtility", "/AdfurikunMovieRewardUtility" })
+                UnityEngine.Object.DontDestroyOnLoad(Obj(sdk));
+
+            Opening logo = Add<Opening>("/Canvas");
+            logo.Cyretra = new Sprite { name = "Cyretra" };
+            logo.Jalvaro = new Sprite { name = "Jalvaro" };
+            logo.Escapee = new Sprite { name = "Escapee" };
+            Image rogo = Obj("/Canvas/Rogo").GetComponent<Image>();
+            rogo.sprite = logo.Cyretra;
+            rogo.color = new Color(1, 1, 1, 0);
+        }
+
+        // ---- Name_Entry --------------------------------------------------------------------------
+
+        private static void NameEntry()
+        {
+            Obj("/CanvasFade/FadeBlack").GetComponent<Image>().color = Color.black;
+            NameEntryPanel();
+        }
+
+        /// <summary>The name entry window: the Name_Entry scene's and the rename prefab's.</summary>
+        internal static GameObject NameEntryPanel()
+        {
+            GameObject panel = Obj("/NameEntry");
+            panel.GetComponent<Canvas>();
+            NameEntryManager manager = panel.AddComponent<NameEntryManager>();
+            Obj("/NameEntry/FadeBlack").GetComponent<Image>().color = Color.black;
+            Hidden("/NameEntry/FadeBlack");
+            foreach (string text in new[] { "Text1", "Text2", "Text3", "Text4", "Text5" }) Obj("/NameEntry/" + text).GetComponent<Text>();
+            InputField field = Obj("/NameEntry/InputField").GetComponent<InputField>();
+            field.onEndEdit.AddPersistentListener(manager, "Input_user_name");
+            manager.Go = Selector("/NameEntry/Go", "OnClick_NameEntry_Go", Art("UI/Common/", GameManager.GoNO));
+            Selector("/NameEntry/Back", "OnClick_NameEntry_Back", Art("UI/Common/", GameManager.BackNO));
+            Hidden("/NameEntry/Back");
+            return panel;
+        }
+
+        // ---- MainMenu ----------------------------------------------------------------------------
+
+        private static void MainMenu()
+        {
+            GameObject menu = Obj("/MenuManager");
+            menu.AddComponent<MainMenuManager>();
+            StoryMenuManager story = menu.AddComponent<StoryMenuManager>();
+            menu.AddComponent<OptionMenuManager>();
+            Add<VersionDisp>("/Canvas2/Title/Ver");
+            Obj("/CanvasFade/FadeBlack").GetComponent<Image>().color = Color.black;
+
+            Selector("/Canvas/Story", "OnClick_MainMenu_Button", Art("UI/MainMenu/", GameManager.StoryNO));
+            Selector("/Canvas/Free", "OnClick_MainMenu_Button", Art("UI/MainMenu/", GameManager.FreeNO));
+            Selector("/Canvas/Record", "OnClick_MainMenu_Button", Art("UI/MainMenu/", GameManager.MM_RecordNO));
+            Selector("/Canvas/Ranking", "OnClick_MainMenu_Button", Art("UI/MainMenu/", GameManager.MM_RankingNO));
+            Selector("/Canvas/Option", "OnClick_MainMenu_Button", Art("UI/MainMenu/", GameManager.OptionNO));
+
+            Selector("/Canvas2/NewGame", "OnClick_NewGame", null);
+            Selector("/Canvas2/Continue", "OnClick_Continue", null);
+            Selector("/Canvas2/Back", "OnClick_MainMenu_Back_Button", Art("UI/Common/", GameManager.BackNO));
+            story.ContinueINFO = Obj("/Canvas2/SaveInfo").GetComponent<Text>();
+            Selector("/Canvas3/Easy", "OnClick_Easy", null);
+            Selector("/Canvas3/Normal", "OnClick_Normal", null);
+            Selector("/Canvas3/Hard", "OnClick_Hard", null);
+            foreach (string level in new[] { "Easy/Info_00", "Normal/Info_01", "Hard/Info_02" }) Obj("/Canvas3/" + level).GetComponent<Text>();
+
+            Selector("/Canvas4/BGM", "OnClick_BGM", null);
+            Selector("/Canvas4/SE", "OnClick_SE", null);
+            Selector("/Canvas4/EscRun", "OnClick_EscapeRun", null);
+            Selector("/Canvas4/ReName", "OnClick_ReName", null);
+            Click("/Canvas4/Credit", menu.GetComponent<OptionMenuManager>(), "StaffRoll_Disp");
+            Click("/Canvas5/Black", menu.GetComponent<OptionMenuManager>(), "StaffRoll_DispOff");
+        }
+    }
+}
