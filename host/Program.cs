@@ -12,7 +12,7 @@ namespace Host
         {
             Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
             Engine.SceneBuilder = Scenes.Build;
-            Engine.PrefabBuilder = Prefabs.Build;
+            Engine.PrefabBuilder = Scenes.BuildPrefab;
             Engine.Start("Opening");
             new Driver().Run(Console.In);
         }

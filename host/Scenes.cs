@@ -1,4 +1,5 @@
-// The host's scene table: each scene the game loads is built here, with the project's scripts on
+// The host's scene and prefab tables: each scene the game loads is built here (this file: the
+// start and the menus; the other parts of Scenes: the other scenes), with the project's scripts on
 // the objects they look up and the inspector fields and On Click entries that the scene sets.
 // Objects a script finds and that no scene names are made blank by the engine stand-in.
 using System;
@@ -10,16 +11,36 @@ namespace Host
 {
     public static partial class Scenes
     {
-        private static readonly Dictionary<string, Action> table = new Dictionary<string, Action>
+        // Each part of this class adds its scenes and prefabs with Scene(...) and Prefab(...) in a
+        // static field, so that every part's entries are in before the first scene loads.
+        private static Dictionary<string, Action> table;
+        private static Dictionary<string, Func<GameObject>> prefabs;
+
+        private static readonly bool menus = Scene("Opening", Opening) && Scene("Name_Entry", NameEntry)
+            && Scene("MainMenu", MainMenu) && Prefab("Prefab/NameEntry", NameEntryPanel);
+
+        internal static bool Scene(string name, Action build)
         {
-            ["Opening"] = Opening,
-            ["Name_Entry"] = NameEntry,
-            ["MainMenu"] = MainMenu,
-        };
+            (table ??= new Dictionary<string, Action>())[name] = build;
+            return true;
+        }
+
+        internal static bool Prefab(string path, Func<GameObject> build)
+        {
+            (prefabs ??= new Dictionary<string, Func<GameObject>>())[path] = build;
+            return true;
+        }
 
         public static void Build(string scene)
         {
             if (table.TryGetValue(scene, out Action build)) build();
+        }
+
+        /// <summary>What Resources.Load("Prefab/...") returns: built once, as an asset kept out of
+        /// the scene, with the components and children that the scripts read on it.</summary>
+        public static UnityEngine.Object BuildPrefab(string path)
+        {
+            return prefabs.TryGetValue(path, out Func<GameObject> build) ? Engine.BuildAsset(build) : null;
         }
 
         // ---- helpers ---------------------------------------------------------------------------
