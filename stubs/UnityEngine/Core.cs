@@ -215,7 +215,8 @@ namespace UnityEngine
         public bool IsName(string name) { return state == name; }
     }
 
-    /// <summary>A blank animator: each trigger plays a clip of one second of game time.</summary>
+    /// <summary>A blank animator: each trigger plays a clip of one second of game time; the
+    /// trigger of the clip that plays already changes nothing.</summary>
     public class Animator : Behaviour
     {
         private string state = "New State";
@@ -224,6 +225,7 @@ namespace UnityEngine
 
         public void SetTrigger(string name)
         {
+            if (state == name) return;
             state = name;
             since = Time.time;
         }

@@ -124,6 +124,9 @@ namespace UnityEngine
     {
         public const int DefaultRaycastLayers = ~(1 << 2);
 
+        /// <summary>The project's physics setting: whether rays hit trigger colliders.</summary>
+        public static bool queriesHitTriggers = true;
+
         internal static List<Collider2D> Active()
         {
             return Engine.Active<Collider2D>().Where(c => c.enabled).ToList();
@@ -138,7 +141,7 @@ namespace UnityEngine
             float nearest = float.PositiveInfinity;
             foreach (Collider2D c in Active())
             {
-                if ((layerMask & (1 << c.gameObject.layer)) == 0 || c.Contains(origin)) continue;
+                if ((layerMask & (1 << c.gameObject.layer)) == 0 || c.Contains(origin) || (c.isTrigger && !queriesHitTriggers)) continue;
                 float t = c.Cast(origin, direction, distance);
                 if (t >= 0 && t < nearest)
                 {
