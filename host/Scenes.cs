@@ -88,8 +88,12 @@ namespace Host
             master.AddComponent<AdManager>();
             master.AddComponent<FireBaseAnalyticsManager>();
             master.AddComponent<RankingManagerOnline>();
-            master.AddComponent<PlatformButtonManager>();
+            PlatformButtonManager quit = master.AddComponent<PlatformButtonManager>();
             master.AddComponent<SignIn>();
+            Obj("/GameMaster/CanvasQuit/Yes").GetComponent<Image>().sprite = Art("UI/Common/", GameManager.YesNO);
+            Obj("/GameMaster/CanvasQuit/No").GetComponent<Image>().sprite = Art("UI/Common/", GameManager.NoNO);
+            Click("/GameMaster/CanvasQuit/Yes", quit, "YesQuit");
+            Click("/GameMaster/CanvasQuit/No", quit, "NoQuit");
             Hidden("/GameMaster/CanvasQuit");
             foreach (string sdk in new[] { "/AdfurikunUtility", "/AdfurikunMovieRewardUtility" })
                 UnityEngine.Object.DontDestroyOnLoad(Obj(sdk));
@@ -154,12 +158,14 @@ namespace Host
             Selector("/Canvas3/Hard", "OnClick_Hard", null);
             foreach (string level in new[] { "Easy/Info_00", "Normal/Info_01", "Hard/Info_02" }) Obj("/Canvas3/" + level).GetComponent<Text>();
 
-            Selector("/Canvas4/BGM", "OnClick_BGM", null);
-            Selector("/Canvas4/SE", "OnClick_SE", null);
-            Selector("/Canvas4/EscRun", "OnClick_EscapeRun", null);
-            Selector("/Canvas4/ReName", "OnClick_ReName", null);
+            // The option switches start on their on sprites; OptionMenuManager shows the saved off ones.
+            Selector("/Canvas4/BGM", "OnClick_BGM", Art("UI/Option/", GameManager.BgmNO));
+            Selector("/Canvas4/SE", "OnClick_SE", Art("UI/Option/", GameManager.SeNO));
+            Selector("/Canvas4/EscRun", "OnClick_EscapeRun", Art("UI/Option/", GameManager.EscapeRunNO));
+            Selector("/Canvas4/ReName", "OnClick_ReName", Art("UI/Option/", GameManager.OP_Rename_NO));
             Click("/Canvas4/Credit", menu.GetComponent<OptionMenuManager>(), "StaffRoll_Disp");
             Click("/Canvas5/Black", menu.GetComponent<OptionMenuManager>(), "StaffRoll_DispOff");
+            foreach (string button in new[] { "/Canvas4/BGM", "/Canvas4/SE", "/Canvas4/EscRun", "/Canvas4/ReName", "/Canvas4/Credit", "/Canvas5/Black" }) Hidden(button);
         }
     }
 }

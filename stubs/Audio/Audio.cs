@@ -25,8 +25,8 @@ public static class AudioCenter
     }
 }
 
-/// <summary>One music channel: Play3 sets a track paused (music off), Pause pauses, RePlay
-/// resumes; a track is printed when it starts to be heard.</summary>
+/// <summary>One music channel: Play2 plays a track, Play3 sets one paused (music off), Pause
+/// pauses, RePlay resumes; a track is printed when it starts to be heard.</summary>
 public class BgmManager
 {
     private static BgmManager instance;
@@ -35,7 +35,7 @@ public class BgmManager
 
     public static BgmManager Instance { get { return instance ?? (instance = new BgmManager()); } }
 
-    public void Play2(string name) { current = name; if (!paused) Engine.Print("bgm " + name); }
+    public void Play2(string name) { current = name; paused = false; Engine.Print("bgm " + name); }
     public void Play3(string name) { current = name; paused = true; }
     public void RePlay() { paused = false; if (current != null) Engine.Print("bgm " + current); }
     public void Pause() { paused = true; }
