@@ -78,30 +78,36 @@ namespace Host
             Obj("/Canvas2/MSG").GetComponent<SpriteRenderer>();
             Obj("/Canvas2/FadeBlack").GetComponent<Image>().color = new Color(0, 0, 0, 0);
             Hidden("/Canvas2/FadeBlack");
-            Obj("/Canvas2/PauseMenu/BG").GetComponent<Image>();
+            Hidden("/Canvas2/PauseMenu/BG").GetComponent<Image>();
             string[] buttons = { "Exit", "Restart", "Resume" };
             for (int i = 0; i < buttons.Length; i++)
             {
                 string path = "/Canvas2/PauseMenu/" + buttons[i];
                 Obj(path).GetComponent<Image>().sprite = Art("UI/PauseMenu/", 2 * i);
                 Click(path, Add<PauseMenu>(path), "OnClick");
+                Hidden(path);
             }
-            Hidden("/Canvas2/PauseMenu");
             foreach (string dialog in new[] { "RestartMessage", "ExitMessage" })
             {
                 string path = "/Canvas2/" + dialog;
-                foreach (string text in new[] { "Text", "Text2", "Text3" }) Obj(path + "/" + text).GetComponent<Text>();
-                Obj(path + "/Frame").GetComponent<Image>();
+                foreach (string text in new[] { "Text", "Text2", "Text3" }) Hidden(path + "/" + text).GetComponent<Text>();
+                Hidden(path + "/Frame").GetComponent<Image>();
                 YesNo(path, dialog == "RestartMessage" ? "RestartMenu" : "ExitMenu");
-                Hidden(path);
+                Hidden(path + "/Yes");
+                Hidden(path + "/No");
             }
 
+            // The key is drawn 4 up and the exit 12 up from the tile that takes them.
             GameObject key = Obj("/Key");
-            Trigger<BoxCollider2D>(key).size = new Vector2(8, 8);
+            BoxCollider2D keyArea = Trigger<BoxCollider2D>(key);
+            keyArea.size = new Vector2(12, 12);
+            keyArea.offset = new Vector2(0, -4);
             key.AddComponent<Key>().Keys = Resources.LoadAll<Sprite>("Game/Keys/");
             key.AddComponent<PlayerEyeSightForKey>();
             GameObject exit = Obj("/ExitPoint");
-            Trigger<BoxCollider2D>(exit).size = new Vector2(8, 8);
+            BoxCollider2D exitArea = Trigger<BoxCollider2D>(exit);
+            exitArea.size = new Vector2(12, 12);
+            exitArea.offset = new Vector2(0, -12);
             exit.AddComponent<ExitPoint>().exitPoint = Resources.LoadAll<Sprite>("Game/ExitPoint/");
 
             GameObject player = (GameObject)Object.Instantiate(Resources.Load("Prefab/Player"));
