@@ -154,6 +154,8 @@ namespace Host
             Text text = go.GetComponents<Text>().FirstOrDefault();
             InputField field = go.GetComponents<InputField>().FirstOrDefault();
             if (text != null && text.enabled) line += " text=\"" + text.text.Replace("\n", "\\n") + "\"";
+            if (text != null && text.enabled && (text.color.r, text.color.g, text.color.b) != (1f, 1f, 1f))
+                line += " color=" + string.Join(",", new[] { text.color.r, text.color.g, text.color.b }.Select(c => c.ToString("0.##", CultureInfo.InvariantCulture)));
             if (field != null) line += " input=\"" + field.text + "\"";
             Button button = go.GetComponents<Button>().FirstOrDefault();
             if (button != null && !button.interactable) line += " off";

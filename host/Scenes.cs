@@ -117,7 +117,7 @@ namespace Host
             GameObject panel = Obj("/NameEntry");
             panel.GetComponent<Canvas>();
             NameEntryManager manager = panel.AddComponent<NameEntryManager>();
-            Obj("/NameEntry/FadeBlack").GetComponent<Image>().color = Color.black;
+            Obj("/NameEntry/FadeBlack").GetComponent<Image>().color = new Color(0, 0, 0, 0);
             Hidden("/NameEntry/FadeBlack");
             foreach (string text in new[] { "Text1", "Text2", "Text3", "Text4", "Text5" }) Obj("/NameEntry/" + text).GetComponent<Text>();
             InputField field = Obj("/NameEntry/InputField").GetComponent<InputField>();
@@ -137,6 +137,7 @@ namespace Host
             StoryMenuManager story = menu.AddComponent<StoryMenuManager>();
             menu.AddComponent<OptionMenuManager>();
             Add<VersionDisp>("/Canvas2/Title/Ver");
+            Click("/Canvas2/Title", Add<Ura_Command>("/Canvas2/Title"), "Ura_Command_DeleteAll");
             Obj("/CanvasFade/FadeBlack").GetComponent<Image>().color = Color.black;
 
             Selector("/Canvas/Story", "OnClick_MainMenu_Button", Art("UI/MainMenu/", GameManager.StoryNO));
@@ -157,7 +158,7 @@ namespace Host
             Selector("/Canvas4/BGM", "OnClick_BGM", null);
             Selector("/Canvas4/SE", "OnClick_SE", null);
             Selector("/Canvas4/EscRun", "OnClick_EscapeRun", null);
-            Selector("/Canvas4/ReName", "OnClick_ReName", null);
+            Selector("/Canvas4/ReName", "OnClick_ReName", Art("UI/Option/", GameManager.OP_Rename_NO));
             Click("/Canvas4/Credit", menu.GetComponent<OptionMenuManager>(), "StaffRoll_Disp");
             Click("/Canvas5/Black", menu.GetComponent<OptionMenuManager>(), "StaffRoll_DispOff");
         }
