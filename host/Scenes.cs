@@ -121,7 +121,7 @@ namespace Host
             GameObject panel = Obj("/NameEntry");
             panel.GetComponent<Canvas>();
             NameEntryManager manager = panel.AddComponent<NameEntryManager>();
-            Obj("/NameEntry/FadeBlack").GetComponent<Image>().color = Color.black;
+            Obj("/NameEntry/FadeBlack").GetComponent<Image>().color = new Color(0, 0, 0, 0);
             Hidden("/NameEntry/FadeBlack");
             foreach (string text in new[] { "Text1", "Text2", "Text3", "Text4", "Text5" }) Obj("/NameEntry/" + text).GetComponent<Text>();
             InputField field = Obj("/NameEntry/InputField").GetComponent<InputField>();
@@ -141,6 +141,7 @@ namespace Host
             StoryMenuManager story = menu.AddComponent<StoryMenuManager>();
             menu.AddComponent<OptionMenuManager>();
             Add<VersionDisp>("/Canvas2/Title/Ver");
+            Click("/Canvas2/Title", Add<Ura_Command>("/Canvas2/Title"), "Ura_Command_DeleteAll");
             Obj("/CanvasFade/FadeBlack").GetComponent<Image>().color = Color.black;
 
             Selector("/Canvas/Story", "OnClick_MainMenu_Button", Art("UI/MainMenu/", GameManager.StoryNO));
