@@ -1,6 +1,6 @@
 // Stand-in for the Unity engine's player loop (not a Unity type): a fixed 60 frames a second,
-// Awake/OnEnable/Start for new components, Update, coroutines, Invoke, trigger messages, then
-// Destroy and a pending LoadScene. Messages are found by name on the component, whatever their
+// Awake/OnEnable/Start for new components, Update, bodies moved by their velocity, coroutines,
+// Invoke, trigger messages, then Destroy and a pending LoadScene. Messages are found by name on the component, whatever their
 // access. The host registers the scene builder and the prefab table and drives the frames.
 using System;
 using System.Collections;
@@ -350,6 +350,7 @@ namespace UnityEngine
                 if (c is MonoBehaviour m && m.enabled && awoken.Contains(c) && started.Add(c)) Call(c, "Start", null);
             foreach (Component c in LiveComponents())
                 if (c is MonoBehaviour m && m.enabled && started.Contains(c) && !c.destroyed && c.gameObject.activeInHierarchy) Call(c, "Update", null);
+            foreach (Rigidbody2D body in Active<Rigidbody2D>()) body.Step(Time.deltaTime);
             foreach (Coroutine co in coroutines.ToList())
                 if (!co.done && !co.owner.destroyed && !Waiting(co)) Step(co);
             foreach (var due in invokes.Where(i => i.Item3 <= Time.time).ToList())

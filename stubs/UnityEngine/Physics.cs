@@ -103,11 +103,24 @@ namespace UnityEngine
         internal override Vector2 HalfSize() { Vector2 s = Scale, half = (Max - Min) / 2; return new Vector2(half.x * s.x, half.y * s.y); }
     }
 
+    /// <summary>A body that moves by its velocity each frame; a dynamic one also falls by gravity
+    /// and slows by its drag.</summary>
     public class Rigidbody2D : Component
     {
         public bool isKinematic;
         public float gravityScale = 1;
+        public float drag;
         public Vector2 velocity;
+
+        internal void Step(float dt)
+        {
+            if (!isKinematic)
+            {
+                velocity.y -= 9.81f * gravityScale * dt;
+                velocity = velocity * (1f / (1f + drag * dt));
+            }
+            transform.position += (Vector3)(velocity * dt);
+        }
     }
 
     public struct RaycastHit2D
