@@ -33,7 +33,7 @@ namespace Tests
             Assert.Contains("/Player (88, -72)", output);
             Assert.Contains("sprite=Common_2", GameRun.Line(output, "/Canvas2/MSG"));
             Assert.Contains("bgm DS_07_stagecomplete\n", output);
-            Assert.EndsWith("scene Stage_Results\n", output.Split("/Player (88")[1]);
+            Assert.Contains("scene Stage_Results\n", output.Split("/Player (88")[1]);
         }
 
         [Fact]

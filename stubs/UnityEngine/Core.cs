@@ -216,15 +216,18 @@ namespace UnityEngine
     }
 
     /// <summary>A blank animator: each trigger plays a clip of one second of game time; the
-    /// trigger of the clip that plays already changes nothing.</summary>
+    /// trigger of the clip that plays already changes nothing. The state is named after the
+    /// trigger unless states (the controller's, set by the scene) names it otherwise.</summary>
     public class Animator : Behaviour
     {
         private string state = "New State";
         private float since;
         public float speed = 1f;
+        public Dictionary<string, string> states = new Dictionary<string, string>();
 
         public void SetTrigger(string name)
         {
+            if (states.TryGetValue(name, out string named)) name = named;
             if (state == name) return;
             state = name;
             since = Time.time;
