@@ -35,14 +35,17 @@ namespace Host
             camera.tag = "MainCamera";
             camera.GetComponent<Camera>();
             camera.AddComponent<GameManager>();
+            camera.AddComponent<PowerUpManager>();
+            camera.AddComponent<PlayerCamera>();
             return camera;
         }
 
         private static void StageIntro(string stage)
         {
             Physics2D.queriesHitTriggers = false;
-            MainCamera().AddComponent<IntroCamera>();
+            // The intro manager places the player, whom the camera's scripts look up at their start.
             Add<IntroManager>("/IntroManager");
+            MainCamera().AddComponent<IntroCamera>();
             FadeInOut fade = Add<FadeInOut>("/Fade");
             fade.GetComponent<SpriteRenderer>().color = Color.black;
             Add<MysteriousVoice>("/MysteriousVoice");
@@ -57,9 +60,7 @@ namespace Host
         private static void StagePlay()
         {
             Physics2D.queriesHitTriggers = false;
-            GameObject camera = MainCamera();
-            camera.AddComponent<PowerUpManager>();
-            camera.AddComponent<PlayerCamera>();
+            MainCamera();
 
             foreach (string digit in new[] { "TIME_mm/10", "TIME_mm/01", "TIME_ss/10", "TIME_ss/01", "TIME_sss/100", "TIME_sss/10", "TIME_sss/01", "OBJ_Key" })
                 Obj("/Canvas/" + digit).GetComponent<SpriteRenderer>();
