@@ -29,13 +29,14 @@ namespace Host
             return collider;
         }
 
-        private static GameObject MainCamera()
+        /// <summary>The camera, with the scripts that sit on it wherever the player is.</summary>
+        private static GameObject MainCamera(bool player)
         {
             GameObject camera = Obj("/Main Camera");
             camera.tag = "MainCamera";
             camera.GetComponent<Camera>();
             camera.AddComponent<GameManager>();
-            camera.AddComponent<PowerUpManager>();
+            if (player) camera.AddComponent<PowerUpManager>();
             camera.AddComponent<PlayerCamera>();
             return camera;
         }
@@ -45,7 +46,8 @@ namespace Host
             Physics2D.queriesHitTriggers = false;
             // The intro manager places the player, whom the camera's scripts look up at their start.
             Add<IntroManager>("/IntroManager");
-            MainCamera().AddComponent<IntroCamera>();
+            // Stage_00A opens on a cut scene, without the player.
+            MainCamera(stage != "Stage_00").AddComponent<IntroCamera>();
             FadeInOut fade = Add<FadeInOut>("/Fade");
             fade.GetComponent<SpriteRenderer>().color = Color.black;
             Add<MysteriousVoice>("/MysteriousVoice");
@@ -60,7 +62,7 @@ namespace Host
         private static void StagePlay()
         {
             Physics2D.queriesHitTriggers = false;
-            MainCamera();
+            MainCamera(true);
 
             foreach (string digit in new[] { "TIME_mm/10", "TIME_mm/01", "TIME_ss/10", "TIME_ss/01", "TIME_sss/100", "TIME_sss/10", "TIME_sss/01", "OBJ_Key" })
                 Obj("/Canvas/" + digit).GetComponent<SpriteRenderer>();
