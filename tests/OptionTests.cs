@@ -41,5 +41,15 @@ namespace Tests
             Assert.EndsWith("\nquit\n", output);
             Assert.Equal("", game.Errors);
         }
+
+        [Fact]
+        public void QuittingOnTheResultsOfAClearSavesTheRunAtTheNextStage()
+        {
+            using var game = new GameRun();
+            string output = game.Run(StageTests.ToStage00.Concat(StageTests.KeyThenExit)
+                .Concat(new[] { "wait 4", "key Escape", "press /GameMaster/CanvasQuit/Yes", "wait 1" }).ToArray());
+            Assert.EndsWith("\nquit\n", output);
+            Assert.Equal(1, game.Pref("StartStage").GetSingle());
+        }
     }
 }
