@@ -433,6 +433,9 @@ public class SceneController : MonoBehaviour {
         else if (Next == 1)
         {
             Next = 0;
+            // A clear of stage 11, 14 or 16 leaves a half step (11.5, 14.5, 16.5); the stage that
+            // follows it is the one the branches below replay from.
+            SaveManager.StartStage = Mathf.Ceil(SaveManager.StartStage);
 
             if (SaveManager.StartStage == (float)01)
             {
