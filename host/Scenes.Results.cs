@@ -45,6 +45,7 @@ namespace Host
                 Hidden(path + "/Yes");
                 Hidden(path + "/No");
             }
+            CanvasTutorial();
         }
 
         // ---- HighScore: the difficulty's top 5 and Exit ------------------------------------------

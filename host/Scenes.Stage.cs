@@ -115,6 +115,7 @@ namespace Host
 
             GameObject player = (GameObject)Object.Instantiate(Resources.Load("Prefab/Player"));
             player.name = "Player";
+            CanvasTutorial();
         }
 
         /// <summary>A dialog's Yes and No, each a YESorNO tagged with the dialog's kind.</summary>

@@ -121,6 +121,11 @@ public class DebugFlagManager : MonoBehaviour
 
 
 
+    // [Tutorial_On] - チュートリアルを毎回表示する( true : 表示する　false : 初回のみ)
+    public bool Tutorial_On;
+
+
+
     // [tmpFlag00] - テスト中に適当に設定
     public bool tmpFlag00;
 
@@ -190,6 +195,7 @@ public class DebugFlagManager : MonoBehaviour
 
         ERR_Window_Disp = false;
         ERR_Window_Type = "Story_NewGame";
+        Tutorial_On = false;
         tmpFlag00 = false;
 
 
@@ -257,6 +263,7 @@ public class DebugFlagManager : MonoBehaviour
         Lang_Change = false;
 
         ERR_Window_Disp = false;
+        Tutorial_On = false;
         tmpFlag00 = false;
     }
 
@@ -297,6 +304,7 @@ public class DebugFlagManager : MonoBehaviour
         Lang_Change = false;
 
         ERR_Window_Disp = false;
+        Tutorial_On = false;
         tmpFlag00 = false;
     }
 
@@ -367,6 +375,7 @@ public class DebugFlagManager : MonoBehaviour
         Lang_Change = false;
 
         ERR_Window_Disp = false;
+        Tutorial_On = false;
         tmpFlag00 = false;
     }
 }

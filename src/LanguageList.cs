@@ -96,6 +96,10 @@ public class LanguageList : MonoBehaviour {
 	public static string AD_text_003 = string.Empty;
 	public static string AD_text_004 = string.Empty;
 
+	public static string Tutorial_AD_000 = string.Empty;
+	public static string Tutorial_AD_001 = string.Empty;
+	public static string Tutorial_AD_002 = string.Empty;
+
 	private DebugFlagManager DFM;
 
 	private string langStr;
@@ -264,6 +268,12 @@ public class LanguageList : MonoBehaviour {
 				AD_text_003 = "Claire has increased by 1!";
 				AD_text_004 = "Video playback failed!";
 
+				//======== チュートリアルテキスト =========
+
+				Tutorial_AD_000 = "Tap to close";
+				Tutorial_AD_001 = "This is your [1UP AD] stock.\nWatch a video to turn one\ninto one more Claire.";
+				Tutorial_AD_002 = "[1UP AD] items are stocked.\nOn the results screen, watch a video\nto turn one into one more Claire.";
+
 				break;
 			// Keep every field of the English branch assigned here too. A field left out keeps
 			// whatever an earlier call wrote, or stays empty.
@@ -351,6 +361,12 @@ public class LanguageList : MonoBehaviour {
 				AD_text_002 = "再生すると「1UP AD」アイテムを１つ消費します。";
 				AD_text_003 = "クレアが１人増えました！";
 				AD_text_004 = "動画再生に失敗しました！";
+
+				//======== チュートリアルテキスト =========
+
+				Tutorial_AD_000 = "タップで閉じる";
+				Tutorial_AD_001 = "「1UP AD」のストック数です。\n動画を見ると１つ消費して\nクレアが１人増えます。";
+				Tutorial_AD_002 = "「1UP AD」アイテムはストックされます。\nリザルト画面で動画を見ると\nクレアが１人増えます。";
 
 				break;
 

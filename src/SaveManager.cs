@@ -179,6 +179,12 @@ public class SaveManager : MonoBehaviour {
 	public static int Stock_AD1;
 	public static int Get_AD1;
 
+	/// <summary>
+	/// 1 once the results tutorial (AD1) or the stage item tutorial (AD2) has been shown.
+	/// </summary>
+	public static int Tutrial_AD1;
+	public static int Tutrial_AD2;
+
 	public void Start(){
 		// シーンの名前取得
 		string nowScene = UnityEngine.SceneManagement.SceneManager.GetActiveScene().name; 
@@ -192,6 +198,7 @@ public class SaveManager : MonoBehaviour {
 			// LoadData and FreeModeLoadData are therefore in place before any later load.
 			Load_user_info();
 			ItemLoadData();
+			Load_tutorial_data();
 			LoadData();
 			OptionLoadData();
 			FreeModeLoadData();
@@ -790,6 +797,24 @@ public class SaveManager : MonoBehaviour {
 		// Both counts default to 0 when absent.
 		Stock_AD1 = PlayerPrefs.GetInt("Stock_AD1", 0);
 		Get_AD1 = PlayerPrefs.GetInt("Get_AD1", 0);
+	}
+
+	//
+	// チュートリアル表示済みフラグ保存
+	//
+	public void Save_tutorial_data(){
+		PlayerPrefs.SetInt("Tutrial_AD1", Tutrial_AD1);
+		PlayerPrefs.SetInt("Tutrial_AD2", Tutrial_AD2);
+		PlayerPrefs.Save();
+	}
+
+	//
+	// チュートリアル表示済みフラグ読み込み
+	//
+	public void Load_tutorial_data(){
+		// Both flags default to 0 (not shown yet) when absent.
+		Tutrial_AD1 = PlayerPrefs.GetInt("Tutrial_AD1", 0);
+		Tutrial_AD2 = PlayerPrefs.GetInt("Tutrial_AD2", 0);
 	}
 		
 	//

@@ -10,11 +10,11 @@ namespace Tests
         private static readonly string[] Continue = { "wait 5", "press /Canvas/Story", "wait 2", "press /Canvas2/Continue", "wait 3" };
 
         /// <summary>New Game on Easy with a name already saved, into Stage_00B.</summary>
-        private static readonly string[] NewEasyRun = StageTests.ToStage00.Skip(5).Prepend("wait 5").ToArray();
+        internal static readonly string[] NewEasyRun = StageTests.ToStage00.Skip(5).Prepend("wait 5").ToArray();
 
         private static string[] Then(string[] start, params string[] more) { return start.Concat(more).ToArray(); }
 
-        private static void Save(GameRun game, string prefs)
+        internal static void Save(GameRun game, string prefs)
         {
             File.WriteAllText(Path.Combine(game.Data, "playerprefs.json"), "{\"uuid\":\"u1\",\"user_name\":\"Alice\"," + prefs + "}");
         }
