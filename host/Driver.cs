@@ -50,7 +50,7 @@ namespace Host
                     Input.Release(key);
                     Frames(1);
                     break;
-                case "show": Show(w.Length > 1 ? w[1] : null); break;
+                case "show": Show(w.Length > 1 ? line.Substring(4).Trim() : null); break;
                 default: Console.Error.WriteLine("unknown command: " + w[0]); break;
             }
         }
