@@ -111,9 +111,11 @@ namespace UnityEngine
         public static float Atan2(float y, float x) { return (float)Math.Atan2(y, x); }
     }
 
+    /// <summary>The engine's random numbers, from a fixed seed so that a run with the same input
+    /// plays the same way.</summary>
     public static class Random
     {
-        private static System.Random generator = new System.Random();
+        private static System.Random generator = new System.Random(1);
 
         /// <summary>Seeds the generator, so that a run can be repeated.</summary>
         public static void InitState(int seed) { generator = new System.Random(seed); }
