@@ -685,4 +685,170 @@ public partial class EnemyControl : MonoBehaviour
 			ExpansionCheckRay_area_C();
 		}	
 	}
+
+	//巡回：CheckRaytoStopで通れた方向から次に進む方向を決める
+	private void AutoDirection(){
+		// The way back is taken only at a dead end; otherwise one of the other open ways is picked
+		// at random.
+		string Back = string.Empty;
+		if(OldDirection == "up")Back = "down";
+		if(OldDirection == "down")Back = "up";
+		if(OldDirection == "right")Back = "left";
+		if(OldDirection == "left")Back = "right";
+		string[] Candidate = new string[4];
+		int n = 0;
+		if(EnemyMoveUP == "OK" && Back != "up")Candidate[n++] = "up";
+		if(EnemyMoveDOWN == "OK" && Back != "down")Candidate[n++] = "down";
+		if(EnemyMoveRIGHT == "OK" && Back != "right")Candidate[n++] = "right";
+		if(EnemyMoveLEFT == "OK" && Back != "left")Candidate[n++] = "left";
+		if(n > 0){
+			Direction = Candidate[Random.Range(0, n)];
+		}else if((Back == "up" && EnemyMoveUP == "OK") || (Back == "down" && EnemyMoveDOWN == "OK") || (Back == "right" && EnemyMoveRIGHT == "OK") || (Back == "left" && EnemyMoveLEFT == "OK")){	//袋小路
+			Direction = Back;
+		}
+		// Off a junction the enemy may look around again at the next one.
+		if(EnemyMoveDirectionNumber < 3)kyorokyoro_flag = 0;
+		EnemyMoveDirectionNumber = 0;
+	}
+	//移動速度：巡回中は歩き、追跡中は走る（PlayerControlFlickのSPEEDManagerと同じ計算）
+	private void SPEEDManager(){
+		if(PlayerFoundFlag == 1){
+			StockFlamePerMove = MoveRun;
+			NowSpeed = "Run";
+		}else{
+			StockFlamePerMove = MoveWalk;
+			NowSpeed = "Walk";
+		}
+		// The Slow power-up holds the enemies to its own frame counts.
+		if(PUM.PU_Flag_Slow == 1){
+			if(NowSpeed == "Run"){
+				StockFlamePerMove = PUM.PU_MoveRun2;
+			}else{
+				StockFlamePerMove = PUM.PU_MoveWalk2;
+			}
+		}
+		StockSPEED.x = TileMapSize/StockFlamePerMove;//tileサイズ÷移動最大フレーム数＝フレーム単位の移動位置
+		StockSPEED.x = Mathf.Round(StockSPEED.x*100f);
+		StockSPEED.x = StockSPEED.x/100f;//少数第２二位以下四捨五入
+		StockSPEED.y = StockSPEED.x;
+		// While moving, only the stock values change; MoveToMove takes them over at the end of the
+		// step.
+		if(MoveStatus == "STOP"){
+			FlamePerMove = StockFlamePerMove;
+			SPEED.x = StockSPEED.x;
+			SPEED.y = StockSPEED.x;
+		}
+	}
+	//プレイヤー捕獲判定：プレイヤーと同じマスに入ったら敵の勝ち
+	private void PlayerCaughtCheck(){
+		if(GM.gameOver == "true" || GM.gameClear == "true" || GM.timeOver == "true")return;
+		PlayerNowPosition = PLAYER.NowPosition;
+		if(Mathf.Abs(PlayerNowPosition.x - NowPosition.x) < TileSize / 2 && Mathf.Abs(PlayerNowPosition.y - NowPosition.y) < TileSize / 2){
+			// The step in progress stops counting (MoveToMove), and the next Update calls EnemyWin.
+			ResultFlag = "EnemyWin";
+			GM.GameOver();
+		}
+	}
+	//斜めのエリアA~Dの角に壁があれば、その角を通る斜めのマスは見えない
+	private void ExpansionAreaCheck(){
+		if(Physics2D.Raycast(StartPosition, Area_A_Wall_Check_Ray, CheckDistance, layerMask2)){
+			Area_A_UP_01 = 0;
+			Area_A_LEFT_01 = 0;
+			Area_A_UP_04 = 0;
+			Area_A_LEFT_04 = 0;
+		}
+		if(Physics2D.Raycast(StartPosition, Area_B_Wall_Check_Ray, CheckDistance, layerMask2)){
+			Area_B_UP_02 = 0;
+			Area_B_RIGHT_02 = 0;
+			Area_B_UP_03 = 0;
+			Area_B_RIGHT_03 = 0;
+		}
+		if(Physics2D.Raycast(StartPosition, Area_C_Wall_Check_Ray, CheckDistance, layerMask2)){
+			Area_C_DOWN_02 = 0;
+			Area_C_LEFT_02 = 0;
+			Area_C_DOWN_03 = 0;
+			Area_C_LEFT_03 = 0;
+		}
+		if(Physics2D.Raycast(StartPosition, Area_D_Wall_Check_Ray, CheckDistance, layerMask2)){
+			Area_D_DOWN_01 = 0;
+			Area_D_RIGHT_01 = 0;
+			Area_D_DOWN_04 = 0;
+			Area_D_RIGHT_04 = 0;
+		}
+	}
+	// Each area is the 2x2 tiles on one diagonal, numbered 01 02 / 03 04 from its top left. A tile
+	// is looked at while the way to it (its UP/DOWN or RIGHT/LEFT flag) is open; a short ray on the
+	// player's layer (layerMask3) crosses the tile from CheckDistance2 before its middle.
+	private void ExpansionCheckRay_area_A(){	//左上
+		if(Area_A_UP_01 == 1 || Area_A_LEFT_01 == 1){	//左２上２
+			RayHit = Physics2D.Raycast(new Vector2(NowPosition.x - 32 + CheckDistance2, NowPosition.y + 32), CheckDirLeft, CheckDistance, layerMask3);
+			if(RayHit && RayHit.collider.gameObject.name == "Player"){ PlayerFoundPosition = PLAYER.NowPosition; PlayerFound(); }
+		}
+		if(Area_A_UP_02 == 1){	//左１上２
+			RayHit = Physics2D.Raycast(new Vector2(NowPosition.x - 16 + CheckDistance2, NowPosition.y + 32), CheckDirLeft, CheckDistance, layerMask3);
+			if(RayHit && RayHit.collider.gameObject.name == "Player"){ PlayerFoundPosition = PLAYER.NowPosition; PlayerFound(); }
+		}
+		if(Area_A_LEFT_03 == 1){	//左２上１
+			RayHit = Physics2D.Raycast(new Vector2(NowPosition.x - 32 + CheckDistance2, NowPosition.y + 16), CheckDirLeft, CheckDistance, layerMask3);
+			if(RayHit && RayHit.collider.gameObject.name == "Player"){ PlayerFoundPosition = PLAYER.NowPosition; PlayerFound(); }
+		}
+		if(Area_A_UP_04 == 1 || Area_A_LEFT_04 == 1){	//左１上１
+			RayHit = Physics2D.Raycast(new Vector2(NowPosition.x - 16 + CheckDistance2, NowPosition.y + 16), CheckDirLeft, CheckDistance, layerMask3);
+			if(RayHit && RayHit.collider.gameObject.name == "Player"){ PlayerFoundPosition = PLAYER.NowPosition; PlayerFound(); }
+		}
+	}
+	private void ExpansionCheckRay_area_B(){	//右上
+		if(Area_B_UP_01 == 1){	//右１上２
+			RayHit = Physics2D.Raycast(new Vector2(NowPosition.x + 16 - CheckDistance2, NowPosition.y + 32), CheckDirRight, CheckDistance, layerMask3);
+			if(RayHit && RayHit.collider.gameObject.name == "Player"){ PlayerFoundPosition = PLAYER.NowPosition; PlayerFound(); }
+		}
+		if(Area_B_UP_02 == 1 || Area_B_RIGHT_02 == 1){	//右２上２
+			RayHit = Physics2D.Raycast(new Vector2(NowPosition.x + 32 - CheckDistance2, NowPosition.y + 32), CheckDirRight, CheckDistance, layerMask3);
+			if(RayHit && RayHit.collider.gameObject.name == "Player"){ PlayerFoundPosition = PLAYER.NowPosition; PlayerFound(); }
+		}
+		if(Area_B_UP_03 == 1 || Area_B_RIGHT_03 == 1){	//右１上１
+			RayHit = Physics2D.Raycast(new Vector2(NowPosition.x + 16 - CheckDistance2, NowPosition.y + 16), CheckDirRight, CheckDistance, layerMask3);
+			if(RayHit && RayHit.collider.gameObject.name == "Player"){ PlayerFoundPosition = PLAYER.NowPosition; PlayerFound(); }
+		}
+		if(Area_B_RIGHT_04 == 1){	//右２上１
+			RayHit = Physics2D.Raycast(new Vector2(NowPosition.x + 32 - CheckDistance2, NowPosition.y + 16), CheckDirRight, CheckDistance, layerMask3);
+			if(RayHit && RayHit.collider.gameObject.name == "Player"){ PlayerFoundPosition = PLAYER.NowPosition; PlayerFound(); }
+		}
+	}
+	private void ExpansionCheckRay_area_C(){	//左下
+		if(Area_C_LEFT_01 == 1){	//左２下１
+			RayHit = Physics2D.Raycast(new Vector2(NowPosition.x - 32 + CheckDistance2, NowPosition.y - 16), CheckDirLeft, CheckDistance, layerMask3);
+			if(RayHit && RayHit.collider.gameObject.name == "Player"){ PlayerFoundPosition = PLAYER.NowPosition; PlayerFound(); }
+		}
+		if(Area_C_DOWN_02 == 1 || Area_C_LEFT_02 == 1){	//左１下１
+			RayHit = Physics2D.Raycast(new Vector2(NowPosition.x - 16 + CheckDistance2, NowPosition.y - 16), CheckDirLeft, CheckDistance, layerMask3);
+			if(RayHit && RayHit.collider.gameObject.name == "Player"){ PlayerFoundPosition = PLAYER.NowPosition; PlayerFound(); }
+		}
+		if(Area_C_DOWN_03 == 1 || Area_C_LEFT_03 == 1){	//左２下２
+			RayHit = Physics2D.Raycast(new Vector2(NowPosition.x - 32 + CheckDistance2, NowPosition.y - 32), CheckDirLeft, CheckDistance, layerMask3);
+			if(RayHit && RayHit.collider.gameObject.name == "Player"){ PlayerFoundPosition = PLAYER.NowPosition; PlayerFound(); }
+		}
+		if(Area_C_DOWN_04 == 1){	//左１下２
+			RayHit = Physics2D.Raycast(new Vector2(NowPosition.x - 16 + CheckDistance2, NowPosition.y - 32), CheckDirLeft, CheckDistance, layerMask3);
+			if(RayHit && RayHit.collider.gameObject.name == "Player"){ PlayerFoundPosition = PLAYER.NowPosition; PlayerFound(); }
+		}
+	}
+	private void ExpansionCheckRay_area_D(){	//右下
+		if(Area_D_DOWN_01 == 1 || Area_D_RIGHT_01 == 1){	//右１下１
+			RayHit = Physics2D.Raycast(new Vector2(NowPosition.x + 16 - CheckDistance2, NowPosition.y - 16), CheckDirRight, CheckDistance, layerMask3);
+			if(RayHit && RayHit.collider.gameObject.name == "Player"){ PlayerFoundPosition = PLAYER.NowPosition; PlayerFound(); }
+		}
+		if(Area_D_RIGHT_02 == 1){	//右２下１
+			RayHit = Physics2D.Raycast(new Vector2(NowPosition.x + 32 - CheckDistance2, NowPosition.y - 16), CheckDirRight, CheckDistance, layerMask3);
+			if(RayHit && RayHit.collider.gameObject.name == "Player"){ PlayerFoundPosition = PLAYER.NowPosition; PlayerFound(); }
+		}
+		if(Area_D_DOWN_03 == 1){	//右１下２
+			RayHit = Physics2D.Raycast(new Vector2(NowPosition.x + 16 - CheckDistance2, NowPosition.y - 32), CheckDirRight, CheckDistance, layerMask3);
+			if(RayHit && RayHit.collider.gameObject.name == "Player"){ PlayerFoundPosition = PLAYER.NowPosition; PlayerFound(); }
+		}
+		if(Area_D_DOWN_04 == 1 || Area_D_RIGHT_04 == 1){	//右２下２
+			RayHit = Physics2D.Raycast(new Vector2(NowPosition.x + 32 - CheckDistance2, NowPosition.y - 32), CheckDirRight, CheckDistance, layerMask3);
+			if(RayHit && RayHit.collider.gameObject.name == "Player"){ PlayerFoundPosition = PLAYER.NowPosition; PlayerFound(); }
+		}
+	}
 }

@@ -211,6 +211,82 @@ public partial class EnemyControl : MonoBehaviour
     }
 
     /// <summary>
+    /// While the player is seen, at the end of each step: looks again from this tile (CheckRaytoStop,
+    /// which also drops the found direction once the enemy is level with where the player was
+    /// seen). Unless the player is still straight ahead on an open way, starts the route check in
+    /// all four directions; ChaseDirection2 takes its result.
+    /// </summary>
+    private void ChaseDirection()
+    {
+        if (t != 0 || MoveStatus != "STOP") { return; }
+        if (VirtualEnemyPosCheck_UP_Flag != 0 || VirtualEnemyPosCheck_DOWN_Flag != 0 || VirtualEnemyPosCheck_RIGHT_Flag != 0 || VirtualEnemyPosCheck_LEFT_Flag != 0) { return; }
+        NowPosition = gameObject.transform.position;
+        StartPosition = NowPosition;
+        SPEEDManager(); //追跡中は走る
+        CheckRaytoStop();
+        if (MoveStatus != "STOP") { return; } //びっくり・ショット・サイキック
+        if (PlayerFoundDirection != string.Empty && Direction == PlayerFoundDirection)
+        {
+            if ((Direction == "up" && EnemyMoveUP == "OK") || (Direction == "down" && EnemyMoveDOWN == "OK") || (Direction == "right" && EnemyMoveRIGHT == "OK") || (Direction == "left" && EnemyMoveLEFT == "OK"))
+            { return; }
+        }
+        //経路探索の開始
+        VirtualEnemyPosCheck_UP_Counter = 0; VirtualEnemyPosCheck_DOWN_Counter = 0; VirtualEnemyPosCheck_RIGHT_Counter = 0; VirtualEnemyPosCheck_LEFT_Counter = 0;
+        VirtualEnemyPosCheck_UP_Score = 0; VirtualEnemyPosCheck_DOWN_Score = 0; VirtualEnemyPosCheck_RIGHT_Score = 0; VirtualEnemyPosCheck_LEFT_Score = 0;
+        PlayerFound_UP_Score = 999; PlayerFound_DOWN_Score = 999; PlayerFound_RIGHT_Score = 999; PlayerFound_LEFT_Score = 999;
+        VirtualEnemyPosCheck_UP_Flag = 1; VirtualEnemyPosCheck_DOWN_Flag = 1; VirtualEnemyPosCheck_RIGHT_Flag = 1; VirtualEnemyPosCheck_LEFT_Flag = 1;
+    }
+
+    /// <summary>
+    /// The route check is over in all four directions (every flag 99). The way from which the
+    /// player is seen in the fewest steps wins (the higher route score on a tie), and the enemy
+    /// heads for the tile of that sighting. With no sighting it steps toward the player on the
+    /// axis of the larger gap, else on the other axis, else on the open way of the highest score;
+    /// with all four ways blocked it stands and the check runs again.
+    /// </summary>
+    private void ChaseDirection2()
+    {
+        string[] Vector = { "up", "down", "right", "left" };
+        int[] Found = { PlayerFound_UP_Score, PlayerFound_DOWN_Score, PlayerFound_RIGHT_Score, PlayerFound_LEFT_Score };
+        float[] Score = { VirtualEnemyPosCheck_UP_Score, VirtualEnemyPosCheck_DOWN_Score, VirtualEnemyPosCheck_RIGHT_Score, VirtualEnemyPosCheck_LEFT_Score };
+        Vector2[] FoundPosition = { VirtualPlayerFoundPosition_UP, VirtualPlayerFoundPosition_DOWN, VirtualPlayerFoundPosition_RIGHT, VirtualPlayerFoundPosition_LEFT };
+        //プレイヤーを最短で視認できる方向
+        int best = -1;
+        for (int n = 0; n < 4; n++)
+        {
+            if (Found[n] == 999) { continue; }
+            if (best < 0 || Found[n] < Found[best] || (Found[n] == Found[best] && Score[n] > Score[best])) { best = n; }
+        }
+        PlayerFoundDirection = string.Empty;
+        if (best >= 0)
+        {
+            Direction = Vector[best];
+            PlayerFoundDirection = Direction;
+            PlayerFoundPosition = FoundPosition[best];
+        }
+        else
+        {
+            // A way is open when its check took the first step (score 1 or more).
+            X_Score = Mathf.Abs(PLAYER.NowPosition.x - NowPosition.x);
+            Y_Score = Mathf.Abs(PLAYER.NowPosition.y - NowPosition.y);
+            if (PLAYER.NowPosition.x > NowPosition.x) { tmpDirectionX = "right"; } else { tmpDirectionX = "left"; }
+            if (PLAYER.NowPosition.y > NowPosition.y) { tmpDirectionY = "up"; } else { tmpDirectionY = "down"; }
+            int first = System.Array.IndexOf(Vector, X_Score >= Y_Score ? tmpDirectionX : tmpDirectionY);
+            int second = System.Array.IndexOf(Vector, X_Score >= Y_Score ? tmpDirectionY : tmpDirectionX);
+            if (Score[first] > 0) { best = first; }
+            else if (Score[second] > 0) { best = second; }
+            else
+            {
+                for (int n = 0; n < 4; n++)
+                { if (Score[n] > 0 && (best < 0 || Score[n] > Score[best])) { best = n; } }
+            }
+            if (best >= 0) { Direction = Vector[best]; } else { Direction = "touch"; } //４方向とも通れない
+        }
+        if (DFM.DebugDisp) { Debug.Log(" ChaseDirection2() > " + EnemyName + " " + Direction); }
+        VirtualEnemyPosCheck_UP_Flag = 0; VirtualEnemyPosCheck_DOWN_Flag = 0; VirtualEnemyPosCheck_RIGHT_Flag = 0; VirtualEnemyPosCheck_LEFT_Flag = 0;
+    }
+
+    /// <summary>
     /// Does nothing while the game is paused (timeScale 0).
     /// </summary>
     private void Update()

@@ -60,7 +60,6 @@ public partial class EnemyControl : MonoBehaviour {
     private float VrootCheckDistancePLAYER    = 160;
 
     private Vector2 VirtualPlayerFoundPosition_UP;
-    private Vector2 VirtualPlayerFoundPosition_DOWN;
     private Vector2 VirtualPlayerFoundPosition_RIGHT;
     private Vector2 VirtualPlayerFoundPosition_LEFT;
 
@@ -396,7 +395,6 @@ public partial class EnemyControl : MonoBehaviour {
     private float ShootChanceDistanceX = 80f;
     private float ShootChanceDistanceY = 80f;
 
-    private float Soldier_MoveAgain_Timer;
     private float Soldier_MoveAgain_Timer_Value;
 
     /*
