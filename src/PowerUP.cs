@@ -74,6 +74,8 @@ public class PowerUP : MonoBehaviour {
 				}
 				SaveManager.Get_AD1=(int)SaveManager.StartStage;
 				SM.ItemSaveData();
+				// The first AD item of a save stops the stage to tell what the stock is for.
+				(FindObjectOfType(typeof(TutorialManager)) as TutorialManager).Tutorial_AD_Item();
 				ItemNO=0;
 			}
 			if (AudioManager.SE) {

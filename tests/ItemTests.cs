@@ -62,12 +62,21 @@ namespace Tests
         {
             using var game = new GameRun();
             // Stage 01 on Easy: a token lies two tiles left of the start.
-            Play(game, 1, "Easy", ",\"Stock_AD1\":50", Walk(-1, 0, "0.7"));
+            string first = Play(game, 1, "Easy", ",\"Stock_AD1\":50", Then(Walk(-1, 0, "0.7"), new[] { "show /Canvas_Tutorial" }));
             Assert.Equal(50, game.Pref("Stock_AD1").GetInt32());
             Assert.Equal(1, game.Pref("Get_AD1").GetInt32());
+            // The first token of a save stops the stage to tell what the stock is for.
+            Assert.Contains("[1UP AD]", GameRun.Line(first, "/Canvas_Tutorial/Tutorial/msgbox/MainText"));
             string again = game.Run(Continue.Append("show").ToArray());
             Assert.Contains("/Key (", again);
             Assert.DoesNotContain("/AD_", again);
+
+            // Free mode places no tokens: stage 01 from the free-mode select.
+            using var free = new GameRun();
+            ResultsTests.Save(free, "\"PlayerLeft\":3");
+            string output = free.Run("wait 6", "press /Canvas/Free", "wait 3", "press /Canvas/Go", "wait 3", "wait 8", "tap 540 960", "wait 3", "show");
+            Assert.Contains("scene Stage_01B\n", output);
+            Assert.DoesNotContain("/AD_", output.Split("scene Stage_01B")[1]);
         }
 
         [Fact]
