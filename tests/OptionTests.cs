@@ -5,16 +5,11 @@ namespace Tests
 {
     public class OptionTests
     {
-        private static readonly string[] EnterName =
-        {
-            "wait 5", "type /NameEntry/InputField Alice", "press /NameEntry Input_user_name", "press /NameEntry/Go", "wait 3",
-        };
-
         [Fact]
         public void BgmOffIsSavedAndTheNextRunPlaysNoMusicInTheMenuOrTheStage()
         {
             using var game = new GameRun();
-            string first = game.Run(EnterName.Concat(new[] { "press /Canvas/Option", "wait 1", "press /Canvas4/BGM", "show /Canvas4" }).ToArray());
+            string first = game.Run(StartTests.EnterName.Concat(new[] { "press /Canvas/Option", "wait 1", "press /Canvas4/BGM", "show /Canvas4" }).ToArray());
             Assert.Contains("bgm DS_01_mainmenu\n", first);
             Assert.Contains("sprite=Option_9", GameRun.Line(first, "/Canvas4/BGM"));
             Assert.Equal("false", game.Pref("BGM").GetString());
@@ -30,7 +25,7 @@ namespace Tests
         public void EscapePausesNoResumesAndYesQuitsTheHost()
         {
             using var game = new GameRun();
-            string output = game.Run(EnterName.Concat(new[]
+            string output = game.Run(StartTests.EnterName.Concat(new[]
             {
                 "press /Canvas/Option", "wait 0.6", "key Escape", "wait 1", "show /Canvas4",
                 "press /GameMaster/CanvasQuit/No", "wait 1", "show /Canvas4",

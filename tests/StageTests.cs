@@ -6,12 +6,11 @@ namespace Tests
     public class StageTests
     {
         /// <summary>A first run: name entry, New Game on Easy, the intro and a tap into Stage_00B.</summary>
-        internal static readonly string[] ToStage00 =
+        internal static readonly string[] ToStage00 = StartTests.EnterName.Concat(new[]
         {
-            "wait 5", "type /NameEntry/InputField Alice", "press /NameEntry Input_user_name", "press /NameEntry/Go", "wait 3",
             "press /Canvas/Story", "wait 2", "press /Canvas2/NewGame", "wait 2", "press /Canvas3/Easy", "wait 3",
             "wait 8", "tap 540 960", "wait 3",
-        };
+        }).ToArray();
 
         /// <summary>Stage_00 on Easy: one tile down and six right to the key, seven left and four up to the exit.</summary>
         internal static readonly string[] KeyThenExit =

@@ -1,19 +1,21 @@
+using System.Linq;
 using Xunit;
 
 namespace Tests
 {
     public class StartTests
     {
-        private static readonly string[] EnterName =
+        /// <summary>A first run: the logos, the name Alice, the main menu.</summary>
+        internal static readonly string[] EnterName =
         {
-            "wait 5", "type /NameEntry/InputField Alice", "press /NameEntry Input_user_name", "press /NameEntry/Go", "wait 3", "show",
+            "wait 5", "type /NameEntry/InputField Alice", "press /NameEntry Input_user_name", "press /NameEntry/Go", "wait 3",
         };
 
         [Fact]
         public void FirstRunEntersANameAndReachesTheMainMenuAndTheNextRunGoesStraightThere()
         {
             using var game = new GameRun();
-            string first = game.Run(EnterName);
+            string first = game.Run(EnterName.Append("show").ToArray());
             Assert.Contains("scene Name_Entry\n", first);
             Assert.Contains("scene MainMenu\n", first);
             Assert.Contains("/Canvas2/Title/Ver (0, 0) text=\"Ver 1.0.0\"", first);
