@@ -77,6 +77,49 @@ namespace Tests
             Assert.Equal(1, game.Pref("Stock_AD1").GetInt32());
         }
 
+        /// <summary>Stage_04 on Easy: 26 tiles down and 15 left to the key (the warden four rows up by
+        /// then), 13 right and 12 up to the exit.</summary>
+        private static readonly string[] Stage04 =
+        {
+            "wait 8", "tap 540 960", "flick 540 960 540 760", "wait 9.3", "tap 540 960", "wait 0.5",
+            "flick 540 960 340 960", "wait 5.3", "tap 540 960", "wait 0.5", "flick 540 960 740 960", "wait 4.55", "tap 540 960", "wait 0.5",
+            "flick 540 960 540 1160", "wait 4.2", "tap 540 960", "wait 4.5",
+        };
+
+        [Fact]
+        public void TheLastEasyClearEndsTheStoryItsTotalTopsTheTableAndBothTimesAreUploaded()
+        {
+            using var game = new GameRun();
+            Save(game, "\"Story_GameLevel\":\"Easy\",\"StartStage\":4,\"PlayerLeft\":2,\"NowHighScore\":100,"
+                + string.Join(",", Enumerable.Range(1, 5).Select(n => $"\"Easy_HighScore_0{n}\":\"02m{n}0s000\"")));
+            File.WriteAllText(Path.Combine(game.Data, "ncmb.json"), "[" + Record("s", "STAGE_04", "u1", 9999999) + ","
+                + Record("e", "STORY_EASY", "u1", 9999999) + "," + Record("b", "STORY_EASY", "u2", 110000) + "]");
+            string output = game.Run(Then(Then(Continue, Stage04), "show /Canvas/StageTime_s", "press /Canvas/Continue", "wait 3", "wait 40",
+                "show /Canvas2", "press /Canvas/Exit", "wait 3", "press /Canvas/Ranking", "wait 4", "show /CanvasFlick/FlickMenuContent/Easy"));
+            Assert.Equal("", game.Errors);
+            Assert.EndsWith("text=\"25\"", GameRun.Line(output, "/Canvas/StageTime_s"));
+            Assert.Contains("scene Ending_00\nbgm DS_09_credits\nscene HighScore\n", output);
+
+            // 100 s before and 25.683 s for stage 04: first of five, the others a place down, the fifth out.
+            string[] table = { "02m05s683", "02m10s000", "02m20s000", "02m30s000", "02m40s000" };
+            for (int n = 1; n <= 5; n++) Assert.EndsWith("text=\"" + table[n - 1] + "\"", GameRun.Line(output, "/Canvas2/Score_0" + n));
+            Assert.Matches(@"/Canvas2/NewRecord \(-350, (39|40)\d", output);
+            Assert.Contains("scene MainMenu\n", output.Split("scene HighScore")[1]);
+
+            // Uploaded: the stage's first clear time and the story's new best, second on the Easy page.
+            JsonElement[] store = JsonDocument.Parse(File.ReadAllText(Path.Combine(game.Data, "ncmb.json"))).RootElement.EnumerateArray().ToArray();
+            Assert.Equal(25683, store[0].GetProperty("TIME").GetInt32());
+            Assert.Equal(25683, store[0].GetProperty("TIME_EASY").GetInt32());
+            Assert.Equal(125683, store[1].GetProperty("TIME").GetInt32());
+            Assert.Contains("PlayerRank (0, 0) text=\"2\"", output);
+            Assert.EndsWith("text=\"02m05s683\" color=1,0,0", GameRun.Line(output, "/CanvasFlick/FlickMenuContent/Easy/RankingPlate/ScrollContentE/No_02/UserTime"));
+        }
+
+        private static string Record(string id, string table, string uuid, int time)
+        {
+            return $"{{\"_id\":\"{id}\",\"_class\":\"{table}\",\"NAME\":\"{uuid}\",\"UUID\":\"{uuid}\",\"TIME\":{time},\"TIME_EASY\":{time}}}";
+        }
+
         [Fact]
         public void SavedRunsGoThroughTheirCutSceneOrEndingAndTheTableExitWipesTheRun()
         {
