@@ -25,20 +25,20 @@ public static class AudioCenter
     }
 }
 
-/// <summary>One music channel: Play2 plays a track, Play3 sets one paused (music off), Pause
-/// pauses, RePlay resumes; a track is printed when it starts to be heard.</summary>
+/// <summary>One music channel: Play2 plays a track, Play3 sets one without playing it (music
+/// off), Pause stops hearing it, RePlay plays it again; a track is printed when it starts to be
+/// heard.</summary>
 public class BgmManager
 {
     private static BgmManager instance;
     private string current;
-    private bool paused;
 
     public static BgmManager Instance { get { return instance ?? (instance = new BgmManager()); } }
 
-    public void Play2(string name) { current = name; paused = false; Engine.Print("bgm " + name); }
-    public void Play3(string name) { current = name; paused = true; }
-    public void RePlay() { paused = false; if (current != null) Engine.Print("bgm " + current); }
-    public void Pause() { paused = true; }
+    public void Play2(string name) { current = name; Engine.Print("bgm " + name); }
+    public void Play3(string name) { current = name; }
+    public void RePlay() { if (current != null) Engine.Print("bgm " + current); }
+    public void Pause() { }
     public void Stop() { current = null; }
     public void Stop2() { current = null; }
     public void StopImmediately() { current = null; }

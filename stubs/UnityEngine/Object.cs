@@ -175,7 +175,7 @@ namespace UnityEngine
 
     public class Transform : Component, IEnumerable
     {
-        private Transform parentTransform;
+        [NonSerialized] private Transform parentTransform;
         internal readonly List<Transform> children = new List<Transform>();
 
         public Vector3 localPosition;
