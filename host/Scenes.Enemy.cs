@@ -14,8 +14,7 @@ namespace Host
         {
             GameObject enemy = Obj("/Enemy");
             enemy.GetComponent<SpriteRenderer>();
-            enemy.AddComponent<BoxCollider2D>().size = new Vector2(8, 8);
-            enemy.GetComponent<BoxCollider2D>().isTrigger = true;
+            Trigger<BoxCollider2D>(enemy).size = new Vector2(8, 8);
             enemy.AddComponent<EnemyControl>();
             enemy.AddComponent<PlayerEyeSight>();
             Hidden("/Enemy/Surprise").GetComponent<SpriteRenderer>().sprite = new Sprite { name = "Surprise" };
@@ -32,8 +31,7 @@ namespace Host
             GameObject net = Obj("/Bullet");
             net.layer = LayerMask.NameToLayer("Ignore Raycast");
             net.GetComponent<SpriteRenderer>();
-            net.AddComponent<BoxCollider2D>().size = new Vector2(4, 4);
-            net.GetComponent<BoxCollider2D>().isTrigger = true;
+            Trigger<BoxCollider2D>(net).size = new Vector2(4, 4);
             net.AddComponent<Bullet>();
             return net;
         }
