@@ -39,9 +39,6 @@ namespace UnityEngine
         public static bool GetKey(KeyCode key) { return held.Contains(key); }
         public static bool GetKeyDown(KeyCode key) { return down.Contains(key); }
         public static bool GetKeyUp(KeyCode key) { return up.Contains(key); }
-        public static bool GetMouseButton(int button) { return GetKey(KeyCode.Mouse0 + button); }
-        public static bool GetMouseButtonDown(int button) { return GetKeyDown(KeyCode.Mouse0 + button); }
-        public static bool GetMouseButtonUp(int button) { return GetKeyUp(KeyCode.Mouse0 + button); }
 
         /// <summary>Host side: the pointer for the next frame.</summary>
         public static void SetPointer(Vector2 at) { mousePosition = at; }
@@ -204,8 +201,6 @@ namespace UnityEngine
     {
         public Sprite sprite;
         public Color color = Color.white;
-        public bool flipX;
-        public int sortingOrder;
     }
 
     public struct AnimatorStateInfo
@@ -233,7 +228,6 @@ namespace UnityEngine
             since = Time.time;
         }
 
-        public void Play(string name) { SetTrigger(name); }
 
         public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layer)
         {
@@ -244,7 +238,6 @@ namespace UnityEngine
     public class Camera : Behaviour
     {
         public float orthographicSize = 5f;
-        public Color backgroundColor;
 
         public static Camera main
         {
@@ -259,7 +252,6 @@ namespace UnityEngine
     public class Canvas : Behaviour
     {
         public Camera worldCamera;
-        public int sortingOrder;
     }
 
     public enum TextAnchor { UpperLeft, UpperCenter, UpperRight, MiddleLeft, MiddleCenter, MiddleRight, LowerLeft, LowerCenter, LowerRight }

@@ -50,7 +50,6 @@ namespace UnityEngine
 
         public float magnitude { get { return (float)Math.Sqrt(x * x + y * y + z * z); } }
 
-        public static float Distance(Vector3 a, Vector3 b) { return (a - b).magnitude; }
         public static Vector3 Scale(Vector3 a, Vector3 b) { return new Vector3(a.x * b.x, a.y * b.y, a.z * b.z); }
 
         public static Vector3 operator +(Vector3 a, Vector3 b) { return new Vector3(a.x + b.x, a.y + b.y, a.z + b.z); }
@@ -90,7 +89,6 @@ namespace UnityEngine
         public static Color yellow { get { return new Color(1, 0.92f, 0.016f, 1); } }
         public static Color cyan { get { return new Color(0, 1, 1, 1); } }
         public static Color magenta { get { return new Color(1, 0, 1, 1); } }
-        public static Color clear { get { return new Color(0, 0, 0, 0); } }
 
         public override string ToString() { return "RGBA(" + r.ToString("F3") + ", " + g.ToString("F3") + ", " + b.ToString("F3") + ", " + a.ToString("F3") + ")"; }
     }
@@ -117,11 +115,7 @@ namespace UnityEngine
     {
         private static System.Random generator = new System.Random(1);
 
-        /// <summary>Seeds the generator, so that a run can be repeated.</summary>
-        public static void InitState(int seed) { generator = new System.Random(seed); }
-
         public static int Range(int min, int max) { return max <= min ? min : generator.Next(min, max); }
         public static float Range(float min, float max) { return min + (float)generator.NextDouble() * (max - min); }
-        public static float value { get { return (float)generator.NextDouble(); } }
     }
 }

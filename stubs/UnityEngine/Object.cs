@@ -135,7 +135,6 @@ namespace UnityEngine
             return null;
         }
 
-        public bool CompareTag(string t) { return tag == t; }
 
         public void SendMessage(string methodName) { SendMessage(methodName, null); }
 
@@ -152,7 +151,6 @@ namespace UnityEngine
             return Engine.Objects().FirstOrDefault(g => g.tag == t && g.activeInHierarchy);
         }
 
-        public static GameObject FindGameObjectWithTag(string t) { return FindWithTag(t); }
     }
 
     public class Component : Object
@@ -168,7 +166,6 @@ namespace UnityEngine
         public Component GetComponent(Type type) { return owner.GetComponent(type); }
         public Component GetComponent(string type) { return owner.GetComponent(type); }
         public T GetComponentInChildren<T>() where T : Component { return owner.GetComponentInChildren<T>(); }
-        public bool CompareTag(string t) { return owner.tag == t; }
         public void SendMessage(string methodName) { owner.SendMessage(methodName); }
         public void SendMessage(string methodName, object value) { owner.SendMessage(methodName, value); }
     }
@@ -181,9 +178,6 @@ namespace UnityEngine
         public Vector3 localPosition;
         public Vector3 localScale = Vector3.one;
         public Quaternion rotation = Quaternion.identity;
-        public Quaternion localRotation = Quaternion.identity;
-        public Vector3 eulerAngles;
-        public Vector3 localEulerAngles;
 
         public Transform parent
         {
@@ -192,8 +186,6 @@ namespace UnityEngine
         }
 
         public Transform root { get { return parentTransform == null ? this : parentTransform.root; } }
-        public int childCount { get { return children.Count; } }
-        public Transform GetChild(int index) { return children[index]; }
 
         public Vector3 position
         {
@@ -302,14 +294,6 @@ namespace UnityEngine
         public WaitForSeconds(float seconds) { this.seconds = seconds; }
     }
 
-    public sealed class WaitForEndOfFrame : YieldInstruction { }
-
     [AttributeUsage(AttributeTargets.Field)]
     public sealed class SerializeField : Attribute { }
-
-    [AttributeUsage(AttributeTargets.Field)]
-    public sealed class HeaderAttribute : Attribute { public HeaderAttribute(string header) { } }
-
-    [AttributeUsage(AttributeTargets.Field)]
-    public sealed class RangeAttribute : Attribute { public RangeAttribute(float min, float max) { } }
 }

@@ -22,8 +22,6 @@ namespace UnityEngine.Events
         private readonly List<UnityAction> listeners = new List<UnityAction>();
 
         public void AddListener(UnityAction call) { listeners.Add(call); }
-        public void RemoveListener(UnityAction call) { listeners.Remove(call); }
-        public void RemoveAllListeners() { listeners.Clear(); }
 
         /// <summary>Host side: an On Click entry of the inspector.</summary>
         public void AddPersistentListener(Object target, string method) { persistent.Add(new KeyValuePair<Object, string>(target, method)); }
@@ -83,7 +81,6 @@ namespace UnityEngine.UI
         public class SubmitEvent : Events.UnityEvent { }
 
         public string text = "";
-        public int characterLimit;
         public SubmitEvent onEndEdit = new SubmitEvent();
     }
 }
