@@ -193,7 +193,7 @@ public class NameEntryManager : MonoBehaviour {
 
 			if(Convert.ToString(bs[i], 16)=="20"){
 				FlagB = FlagB +1;
-			} else if(Convert.ToString(bs[i], 16)=="81" && Convert.ToString(bs[i+1], 16)=="40"){
+			} else if(Convert.ToString(bs[i], 16)=="81" && i + 1 < bs.Length && Convert.ToString(bs[i+1], 16)=="40"){
 				FlagC = FlagC +1;
 				i++;
 

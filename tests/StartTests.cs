@@ -29,10 +29,18 @@ namespace Tests
         [Theory]
         [InlineData("   ", "Please enter at least one letter.")]
         [InlineData("ABCDEFGHIJKLMNO", "Too many characters.")]
-        public void ABlankOrTooLongNameShowsTheWarningAndKeepsGoOff(string name, string warning)
+        [InlineData("ユメ", null)]
+        public void TheNameCheckWarnsOfABlankOrTooLongNameAndTakesANameEndingInByte81(string name, string warning)
         {
             using var game = new GameRun();
             string output = game.Run("wait 5", "type /NameEntry/InputField " + name, "press /NameEntry Input_user_name", "press /NameEntry/Go", "wait 3", "show /NameEntry");
+            if (warning == null)
+            {
+                Assert.Contains("scene MainMenu", output);
+                Assert.Equal("", game.Errors);
+                Assert.Equal(name, game.Pref("user_name").GetString());
+                return;
+            }
             Assert.DoesNotContain("scene MainMenu", output);
             Assert.Contains(" off", GameRun.Line(output, "/NameEntry/Go"));
             Assert.Contains(warning, GameRun.Line(output, "/NameEntry/Text5"));
