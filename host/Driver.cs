@@ -115,6 +115,11 @@ namespace Host
         private static void Press(string path, string method)
         {
             GameObject go = GameObject.Find(path);
+            if (!go.activeInHierarchy)
+            {
+                Console.Error.WriteLine(path + " is not on screen");
+                return;
+            }
             if (method != null)
             {
                 if (!Engine.CallOn(go, method)) Console.Error.WriteLine("no " + method + " on " + path);

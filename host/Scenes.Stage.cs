@@ -52,7 +52,7 @@ namespace Host
             fade.GetComponent<SpriteRenderer>().color = Color.black;
             Add<MysteriousVoice>("/MysteriousVoice");
             Obj("/MysteriousVoice/MsgBox").transform.localScale = new Vector3(0, 0, 1);
-            Obj("/MysteriousVoice/MysteriousText").GetComponent<Text>();
+            Hidden("/MysteriousVoice/MysteriousText").GetComponent<Text>();
             Hidden("/MysteriousVoice/SkipText").GetComponent<Text>();
             Obj("/MysteriousVoice/StartText").GetComponent<Text>();
             Obj("/ExitPoint/Bubble").GetComponent<SpriteRenderer>();

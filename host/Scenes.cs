@@ -158,6 +158,9 @@ namespace Host
             Selector("/Canvas3/Normal", "OnClick_Normal", null);
             Selector("/Canvas3/Hard", "OnClick_Hard", null);
             foreach (string level in new[] { "Easy/Info_00", "Normal/Info_01", "Hard/Info_02" }) Obj("/Canvas3/" + level).GetComponent<Text>();
+            // The story submenu and the difficulty buttons are shown by the scripts when they open.
+            foreach (string sub in new[] { "/Canvas2/NewGame", "/Canvas2/Continue", "/Canvas2/SaveInfo", "/Canvas2/Back", "/Canvas2/SubMenuTitle",
+                "/Canvas2/SubMenuFrame", "/Canvas2/SubMenuFrame2", "/Canvas2/BG2", "/Canvas3/Easy", "/Canvas3/Normal", "/Canvas3/Hard" }) Hidden(sub);
 
             // The option switches start on their on sprites; OptionMenuManager shows the saved off ones.
             Selector("/Canvas4/BGM", "OnClick_BGM", Art("UI/Option/", GameManager.BgmNO));
