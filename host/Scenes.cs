@@ -158,9 +158,6 @@ namespace Host
             Selector("/Canvas3/Normal", "OnClick_Normal", null);
             Selector("/Canvas3/Hard", "OnClick_Hard", null);
             foreach (string level in new[] { "Easy/Info_00", "Normal/Info_01", "Hard/Info_02" }) Obj("/Canvas3/" + level).GetComponent<Text>();
-            // The story submenu and the difficulty buttons are shown by the scripts when they open.
-            foreach (string sub in new[] { "/Canvas2/NewGame", "/Canvas2/Continue", "/Canvas2/SaveInfo", "/Canvas2/Back", "/Canvas2/SubMenuTitle",
-                "/Canvas2/SubMenuFrame", "/Canvas2/SubMenuFrame2", "/Canvas2/BG2", "/Canvas3/Easy", "/Canvas3/Normal", "/Canvas3/Hard" }) Hidden(sub);
 
             // The option switches start on their on sprites; OptionMenuManager shows the saved off ones.
             Selector("/Canvas4/BGM", "OnClick_BGM", Art("UI/Option/", GameManager.BgmNO));
@@ -169,7 +166,10 @@ namespace Host
             Selector("/Canvas4/ReName", "OnClick_ReName", Art("UI/Option/", GameManager.OP_Rename_NO));
             Click("/Canvas4/Credit", menu.GetComponent<OptionMenuManager>(), "StaffRoll_Disp");
             Click("/Canvas5/Black", menu.GetComponent<OptionMenuManager>(), "StaffRoll_DispOff");
-            foreach (string button in new[] { "/Canvas4/BGM", "/Canvas4/SE", "/Canvas4/EscRun", "/Canvas4/ReName", "/Canvas4/Credit", "/Canvas5/Black" }) Hidden(button);
+            // The submenus, the difficulty buttons and the option switches are shown by the scripts when they open.
+            foreach (string sub in new[] { "/Canvas2/NewGame", "/Canvas2/Continue", "/Canvas2/SaveInfo", "/Canvas2/Back", "/Canvas2/SubMenuTitle",
+                "/Canvas2/SubMenuFrame", "/Canvas2/SubMenuFrame2", "/Canvas2/BG2", "/Canvas3/Easy", "/Canvas3/Normal", "/Canvas3/Hard",
+                "/Canvas4/BGM", "/Canvas4/SE", "/Canvas4/EscRun", "/Canvas4/ReName", "/Canvas4/Credit", "/Canvas5/Black" }) Hidden(sub);
         }
     }
 }
