@@ -385,7 +385,7 @@ public class Credit_Manager : MonoBehaviour {
 
                 if(pos.y > fadePos && waitTimer <= 0f)
                 {
-                    Block_flag = 6;
+                    Block_flag = 4;
                     BLOCK_03.SetActive(false);
 
                     pos = BLOCK_04.transform.localPosition;
