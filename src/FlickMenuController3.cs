@@ -293,6 +293,7 @@ public class FlickMenuController3 : MonoBehaviour, IDragHandler, IBeginDragHandl
         /*落差の計算など*/
         endtime = Time.time - starttime;
         //ドラッグした方向によって実行される関数を変更する用Vector2値
+        touchEndPos = eventData.position;
         SabunPos.x = (touchEndPos.x) - (touchStartPos.x);
         SabunPos.y = (touchEndPos.y) - (touchStartPos.y);
         rot = Mathf.Atan2(SabunPos.y, SabunPos.x) * 180 / Mathf.PI;
