@@ -232,10 +232,9 @@ public class FlickMenuController7 : MonoBehaviour, IDragHandler, IBeginDragHandl
 	{
 		//現在のFlickContentのポジションをとる
 		FlickContent_pos2 = FlickContent.transform.localPosition;
-		// Uses touchEndPos from the previous release, not the live pointer, so the angle checks
-		// here reflect the last finished swipe.
-		SabunPos.x = touchEndPos.x-touchStartPos.x;
-		SabunPos.y = touchEndPos.y-touchStartPos.y;
+		// Uses the live pointer position, so the angle checks here reflect the current drag.
+		SabunPos.x = eventData.position.x-touchStartPos.x;
+		SabunPos.y = eventData.position.y-touchStartPos.y;
 		rot = Mathf.Atan2(SabunPos.y, SabunPos.x) * 180 / Mathf.PI;
 		if(180 < rot)
 		{
