@@ -1224,7 +1224,7 @@ public class GameManager : MonoBehaviour
         {
             return;
         }
-        else if (sceneName == "Name_Entry")
+        else if (sceneName == "Name_Entry" || sceneName == "Ending_00" || sceneName == "Ending_01")
         {
             return;
         }
