@@ -61,10 +61,9 @@ public partial class LevelDesign : MonoBehaviour
 			Guard_02.name = "Guard_02";
 			Guard_03.name = "Guard_03";
 			Guard_04.name = "Guard_04";
-			Guard_04.name = "Guard_05";
-			Guard_05.name = "Guard_06";
-			Guard_06.name = "Guard_07";
-			Guard_07.name = "Guard_08";
+			Guard_05.name = "Guard_05";
+			Guard_06.name = "Guard_06";
+			Guard_07.name = "Guard_07";
 		}
 	}
 
