@@ -1258,6 +1258,7 @@ public class PlayerControlFlick : MonoBehaviour {
 		NowMove = "touch";
 		Direction = string.Empty;
 		OldDirection = string.Empty;
+		DirectionReserve = string.Empty;
 		animIndex = 0;
 		i = 0;
 		GetComponent<SpriteRenderer>().sprite = Static [0];
