@@ -265,8 +265,14 @@ public class RankingManager : MonoBehaviour
 	// ---------------------------------------------------
 	private void NewRanking()
 	{
-		// Stage 0 is read in DataSetting but never written back here.
-		if (StageNo == 1)
+		// Stage 0 is read in DataSetting and written back here like the others.
+		if (StageNo == 0)
+		{
+			SaveManager.Stage00_Time_01 = Ranking_01_ClearTime;
+			SaveManager.Stage00_Time_02 = Ranking_02_ClearTime;
+			SaveManager.Stage00_Time_03 = Ranking_03_ClearTime;
+		}
+		else if (StageNo == 1)
 		{
 			SaveManager.Stage01_Time_01 = Ranking_01_ClearTime;
 			SaveManager.Stage01_Time_02 = Ranking_02_ClearTime;
