@@ -827,14 +827,14 @@ public class SaveManager : MonoBehaviour {
 		if(Story_GameLevel == "Easy"){
 			StoryModeClear_Easy = 1;
 			PlayerPrefs.SetInt("StoryModeClear_Easy", StoryModeClear_Easy); //ストーリーモードEasyクリアフラグ
-			// The free-mode stage count is assigned outright, not compared with the old value. The
-			// difficulty cleared last decides it: 4 for Easy, 8 for Normal, 16 for Hard.
-			FreeMode_DispStage = 4;
+			// The free-mode stage count is compared with the old value and never lowered. Clearing
+			// a difficulty raises it to at least 4 for Easy, 8 for Normal, 16 for Hard.
+			FreeMode_DispStage = Mathf.Max(FreeMode_DispStage, 4);
 			PlayerPrefs.SetInt("FreeMode_DispStage", FreeMode_DispStage);
 		} else if(Story_GameLevel == "Normal"){
 			StoryModeClear_Normal = 1;
 			PlayerPrefs.SetInt("StoryModeClear_Normal", StoryModeClear_Normal); //ストーリーモードNormalクリアフラグ
-			FreeMode_DispStage = 8;
+			FreeMode_DispStage = Mathf.Max(FreeMode_DispStage, 8);
 			PlayerPrefs.SetInt("FreeMode_DispStage", FreeMode_DispStage);
 		} else if(Story_GameLevel == "Hard"){
 			StoryModeClear_Hard = 1;

@@ -90,7 +90,7 @@ namespace Tests
         public void TheLastEasyClearEndsTheStoryItsTotalTopsTheTableAndBothTimesAreUploaded()
         {
             using var game = new GameRun();
-            Save(game, "\"Story_GameLevel\":\"Easy\",\"StartStage\":4,\"PlayerLeft\":2,\"NowHighScore\":100,"
+            Save(game, "\"Story_GameLevel\":\"Easy\",\"StartStage\":4,\"PlayerLeft\":2,\"NowHighScore\":100,\"FreeMode_DispStage\":16,"
                 + string.Join(",", Enumerable.Range(1, 5).Select(n => $"\"Easy_HighScore_0{n}\":\"02m{n}0s000\"")));
             File.WriteAllText(Path.Combine(game.Data, "ncmb.json"), "[" + Record("s", "STAGE_04", "u1", 9999999) + ","
                 + Record("e", "STORY_EASY", "u1", 9999999) + "," + Record("b", "STORY_EASY", "u2", 110000) + "]");
@@ -105,6 +105,8 @@ namespace Tests
             for (int n = 1; n <= 5; n++) Assert.EndsWith("text=\"" + table[n - 1] + "\"", GameRun.Line(output, "/Canvas2/Score_0" + n));
             Assert.Matches(@"/Canvas2/NewRecord \(-350, (39|40)\d", output);
             Assert.Contains("scene MainMenu\n", output.Split("scene HighScore")[1]);
+            // Hard was cleared before: the Easy clear leaves all 16 free-mode stages open.
+            Assert.Equal(16, game.Pref("FreeMode_DispStage").GetInt32());
 
             // Uploaded: the stage's first clear time and the story's new best, second on the Easy page.
             JsonElement[] store = JsonDocument.Parse(File.ReadAllText(Path.Combine(game.Data, "ncmb.json"))).RootElement.EnumerateArray().ToArray();
