@@ -17,8 +17,8 @@ public partial class LevelDesign : MonoBehaviour
   /// </summary>
   public static float[] LD_MoveWalk = new float[] { 28f, 26f, 23f };
   public static float[] LD_MoveRun = new float[] { 22f, 20f, 19f };
-  public static float[] LD_EasyBemdWalk = new float[] { 27f, 25f, 22f };
-  public static float[] LD_EasyBemdRun = new float[] { 21f, 19f, 18f };
+  public static float[] LD_EasyBendWalk = new float[] { 27f, 25f, 22f };
+  public static float[] LD_EasyBendRun = new float[] { 21f, 19f, 18f };
   /// <summary>
   /// Every slot starts from the same health value, so only the drain and recovery tables below make
   /// the slots differ.

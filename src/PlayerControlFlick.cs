@@ -204,8 +204,8 @@ public class PlayerControlFlick : MonoBehaviour {
 	void GameLevel_Param () {
 		// Any GameLevel other than these three leaves all values at their Inspector defaults.
 		if(GameLevel == "Easy") {
-			EasyBendWalk = LevelDesign.LD_EasyBemdWalk[0];
-			EasyBendRun = LevelDesign.LD_EasyBemdRun[0];
+			EasyBendWalk = LevelDesign.LD_EasyBendWalk[0];
+			EasyBendRun = LevelDesign.LD_EasyBendRun[0];
 			MoveWalk = LevelDesign.LD_MoveWalk[0];
 			MoveRun = LevelDesign.LD_MoveRun[0];
 			HP = LevelDesign.LD_HP[0];
@@ -215,8 +215,8 @@ public class PlayerControlFlick : MonoBehaviour {
 			HokakuTimerValue = LD.HokakuTimer_SO[0];
 			StunTimerValue = LD.Psychic_Timer_HU[0];
 		}else if(GameLevel == "Normal") {
-			EasyBendWalk = LevelDesign.LD_EasyBemdWalk[1];
-			EasyBendRun = LevelDesign.LD_EasyBemdRun[1];
+			EasyBendWalk = LevelDesign.LD_EasyBendWalk[1];
+			EasyBendRun = LevelDesign.LD_EasyBendRun[1];
 			MoveWalk = LevelDesign.LD_MoveWalk[1];
 			MoveRun = LevelDesign.LD_MoveRun[1];
 			HP = LevelDesign.LD_HP[1];
@@ -226,8 +226,8 @@ public class PlayerControlFlick : MonoBehaviour {
 			HokakuTimerValue = LD.HokakuTimer_SO[1];
 			StunTimerValue = LD.Psychic_Timer_HU[1];
 		}else if(GameLevel == "Hard") {
-			EasyBendWalk = LevelDesign.LD_EasyBemdWalk[2];
-			EasyBendRun = LevelDesign.LD_EasyBemdRun[2];
+			EasyBendWalk = LevelDesign.LD_EasyBendWalk[2];
+			EasyBendRun = LevelDesign.LD_EasyBendRun[2];
 			MoveWalk = LevelDesign.LD_MoveWalk[2];
 			MoveRun = LevelDesign.LD_MoveRun[2];
 			HP = LevelDesign.LD_HP[2];
